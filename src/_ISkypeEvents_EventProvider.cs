@@ -2809,5 +2809,253 @@ namespace SKYPE4COMLib
             }
             return;
         }
+
+        // The events of _ISkypeEvents_Event, each forwarded to the add_/remove_ pair above.
+
+        event _ISkypeEvents_PluginMenuItemClickedEventHandler _ISkypeEvents_Event.PluginMenuItemClicked
+        {
+            add { add_PluginMenuItemClicked(value); }
+            remove { remove_PluginMenuItemClicked(value); }
+        }
+
+        event _ISkypeEvents_WallpaperChangedEventHandler _ISkypeEvents_Event.WallpaperChanged
+        {
+            add { add_WallpaperChanged(value); }
+            remove { remove_WallpaperChanged(value); }
+        }
+
+        event _ISkypeEvents_FileTransferStatusChangedEventHandler _ISkypeEvents_Event.FileTransferStatusChanged
+        {
+            add { add_FileTransferStatusChanged(value); }
+            remove { remove_FileTransferStatusChanged(value); }
+        }
+
+        event _ISkypeEvents_CallTransferStatusChangedEventHandler _ISkypeEvents_Event.CallTransferStatusChanged
+        {
+            add { add_CallTransferStatusChanged(value); }
+            remove { remove_CallTransferStatusChanged(value); }
+        }
+
+        event _ISkypeEvents_ChatMembersChangedEventHandler _ISkypeEvents_Event.ChatMembersChanged
+        {
+            add { add_ChatMembersChanged(value); }
+            remove { remove_ChatMembersChanged(value); }
+        }
+
+        event _ISkypeEvents_ChatMemberRoleChangedEventHandler _ISkypeEvents_Event.ChatMemberRoleChanged
+        {
+            add { add_ChatMemberRoleChanged(value); }
+            remove { remove_ChatMemberRoleChanged(value); }
+        }
+
+        event _ISkypeEvents_CallVideoStatusChangedEventHandler _ISkypeEvents_Event.CallVideoStatusChanged
+        {
+            add { add_CallVideoStatusChanged(value); }
+            remove { remove_CallVideoStatusChanged(value); }
+        }
+
+        event _ISkypeEvents_CallVideoSendStatusChangedEventHandler _ISkypeEvents_Event.CallVideoSendStatusChanged
+        {
+            add { add_CallVideoSendStatusChanged(value); }
+            remove { remove_CallVideoSendStatusChanged(value); }
+        }
+
+        event _ISkypeEvents_CallVideoReceiveStatusChangedEventHandler _ISkypeEvents_Event.CallVideoReceiveStatusChanged
+        {
+            add { add_CallVideoReceiveStatusChanged(value); }
+            remove { remove_CallVideoReceiveStatusChanged(value); }
+        }
+
+        event _ISkypeEvents_CommandEventHandler _ISkypeEvents_Event.Command
+        {
+            add { add_Command(value); }
+            remove { remove_Command(value); }
+        }
+
+        event _ISkypeEvents_ReplyEventHandler _ISkypeEvents_Event.Reply
+        {
+            add { add_Reply(value); }
+            remove { remove_Reply(value); }
+        }
+
+        event _ISkypeEvents_ErrorEventHandler _ISkypeEvents_Event.Error
+        {
+            add { add_Error(value); }
+            remove { remove_Error(value); }
+        }
+
+        event _ISkypeEvents_AttachmentStatusEventHandler _ISkypeEvents_Event.AttachmentStatus
+        {
+            add { add_AttachmentStatus(value); }
+            remove { remove_AttachmentStatus(value); }
+        }
+
+        event _ISkypeEvents_ConnectionStatusEventHandler _ISkypeEvents_Event.ConnectionStatus
+        {
+            add { add_ConnectionStatus(value); }
+            remove { remove_ConnectionStatus(value); }
+        }
+
+        event _ISkypeEvents_UserStatusEventHandler _ISkypeEvents_Event.UserStatus
+        {
+            add { add_UserStatus(value); }
+            remove { remove_UserStatus(value); }
+        }
+
+        event _ISkypeEvents_OnlineStatusEventHandler _ISkypeEvents_Event.OnlineStatus
+        {
+            add { add_OnlineStatus(value); }
+            remove { remove_OnlineStatus(value); }
+        }
+
+        event _ISkypeEvents_CallStatusEventHandler _ISkypeEvents_Event.CallStatus
+        {
+            add { add_CallStatus(value); }
+            remove { remove_CallStatus(value); }
+        }
+
+        event _ISkypeEvents_CallHistoryEventHandler _ISkypeEvents_Event.CallHistory
+        {
+            add { add_CallHistory(value); }
+            remove { remove_CallHistory(value); }
+        }
+
+        event _ISkypeEvents_MuteEventHandler _ISkypeEvents_Event.Mute
+        {
+            add { add_Mute(value); }
+            remove { remove_Mute(value); }
+        }
+
+        event _ISkypeEvents_MessageStatusEventHandler _ISkypeEvents_Event.MessageStatus
+        {
+            add { add_MessageStatus(value); }
+            remove { remove_MessageStatus(value); }
+        }
+
+        event _ISkypeEvents_MessageHistoryEventHandler _ISkypeEvents_Event.MessageHistory
+        {
+            add { add_MessageHistory(value); }
+            remove { remove_MessageHistory(value); }
+        }
+
+        event _ISkypeEvents_AutoAwayEventHandler _ISkypeEvents_Event.AutoAway
+        {
+            add { add_AutoAway(value); }
+            remove { remove_AutoAway(value); }
+        }
+
+        event _ISkypeEvents_CallDtmfReceivedEventHandler _ISkypeEvents_Event.CallDtmfReceived
+        {
+            add { add_CallDtmfReceived(value); }
+            remove { remove_CallDtmfReceived(value); }
+        }
+
+        event _ISkypeEvents_VoicemailStatusEventHandler _ISkypeEvents_Event.VoicemailStatus
+        {
+            add { add_VoicemailStatus(value); }
+            remove { remove_VoicemailStatus(value); }
+        }
+
+        event _ISkypeEvents_ApplicationConnectingEventHandler _ISkypeEvents_Event.ApplicationConnecting
+        {
+            add { add_ApplicationConnecting(value); }
+            remove { remove_ApplicationConnecting(value); }
+        }
+
+        event _ISkypeEvents_ApplicationStreamsEventHandler _ISkypeEvents_Event.ApplicationStreams
+        {
+            add { add_ApplicationStreams(value); }
+            remove { remove_ApplicationStreams(value); }
+        }
+
+        event _ISkypeEvents_ApplicationDatagramEventHandler _ISkypeEvents_Event.ApplicationDatagram
+        {
+            add { add_ApplicationDatagram(value); }
+            remove { remove_ApplicationDatagram(value); }
+        }
+
+        event _ISkypeEvents_ApplicationSendingEventHandler _ISkypeEvents_Event.ApplicationSending
+        {
+            add { add_ApplicationSending(value); }
+            remove { remove_ApplicationSending(value); }
+        }
+
+        event _ISkypeEvents_ApplicationReceivingEventHandler _ISkypeEvents_Event.ApplicationReceiving
+        {
+            add { add_ApplicationReceiving(value); }
+            remove { remove_ApplicationReceiving(value); }
+        }
+
+        event _ISkypeEvents_ContactsFocusedEventHandler _ISkypeEvents_Event.ContactsFocused
+        {
+            add { add_ContactsFocused(value); }
+            remove { remove_ContactsFocused(value); }
+        }
+
+        event _ISkypeEvents_GroupVisibleEventHandler _ISkypeEvents_Event.GroupVisible
+        {
+            add { add_GroupVisible(value); }
+            remove { remove_GroupVisible(value); }
+        }
+
+        event _ISkypeEvents_GroupExpandedEventHandler _ISkypeEvents_Event.GroupExpanded
+        {
+            add { add_GroupExpanded(value); }
+            remove { remove_GroupExpanded(value); }
+        }
+
+        event _ISkypeEvents_GroupUsersEventHandler _ISkypeEvents_Event.GroupUsers
+        {
+            add { add_GroupUsers(value); }
+            remove { remove_GroupUsers(value); }
+        }
+
+        event _ISkypeEvents_GroupDeletedEventHandler _ISkypeEvents_Event.GroupDeleted
+        {
+            add { add_GroupDeleted(value); }
+            remove { remove_GroupDeleted(value); }
+        }
+
+        event _ISkypeEvents_UserMoodEventHandler _ISkypeEvents_Event.UserMood
+        {
+            add { add_UserMood(value); }
+            remove { remove_UserMood(value); }
+        }
+
+        event _ISkypeEvents_SmsMessageStatusChangedEventHandler _ISkypeEvents_Event.SmsMessageStatusChanged
+        {
+            add { add_SmsMessageStatusChanged(value); }
+            remove { remove_SmsMessageStatusChanged(value); }
+        }
+
+        event _ISkypeEvents_SmsTargetStatusChangedEventHandler _ISkypeEvents_Event.SmsTargetStatusChanged
+        {
+            add { add_SmsTargetStatusChanged(value); }
+            remove { remove_SmsTargetStatusChanged(value); }
+        }
+
+        event _ISkypeEvents_CallInputStatusChangedEventHandler _ISkypeEvents_Event.CallInputStatusChanged
+        {
+            add { add_CallInputStatusChanged(value); }
+            remove { remove_CallInputStatusChanged(value); }
+        }
+
+        event _ISkypeEvents_AsyncSearchUsersFinishedEventHandler _ISkypeEvents_Event.AsyncSearchUsersFinished
+        {
+            add { add_AsyncSearchUsersFinished(value); }
+            remove { remove_AsyncSearchUsersFinished(value); }
+        }
+
+        event _ISkypeEvents_CallSeenStatusChangedEventHandler _ISkypeEvents_Event.CallSeenStatusChanged
+        {
+            add { add_CallSeenStatusChanged(value); }
+            remove { remove_CallSeenStatusChanged(value); }
+        }
+
+        event _ISkypeEvents_PluginEventClickedEventHandler _ISkypeEvents_Event.PluginEventClicked
+        {
+            add { add_PluginEventClicked(value); }
+            remove { remove_PluginEventClicked(value); }
+        }
     }
 }

@@ -1,0 +1,44 @@
+namespace SKYPE4COMLib
+{
+    public delegate void _ISkypeEvents_PluginMenuItemClickedEventHandler();
+    public delegate void _ISkypeEvents_WallpaperChangedEventHandler();
+    public delegate void _ISkypeEvents_FileTransferStatusChangedEventHandler();
+    public delegate void _ISkypeEvents_CallTransferStatusChangedEventHandler();
+    public delegate void _ISkypeEvents_ChatMembersChangedEventHandler();
+    public delegate void _ISkypeEvents_ChatMemberRoleChangedEventHandler();
+    public delegate void _ISkypeEvents_CallVideoStatusChangedEventHandler();
+    public delegate void _ISkypeEvents_CallVideoSendStatusChangedEventHandler();
+    public delegate void _ISkypeEvents_CallVideoReceiveStatusChangedEventHandler();
+    public delegate void _ISkypeEvents_CommandEventHandler();
+    public delegate void _ISkypeEvents_ReplyEventHandler();
+    public delegate void _ISkypeEvents_ErrorEventHandler();
+    public delegate void _ISkypeEvents_AttachmentStatusEventHandler();
+    public delegate void _ISkypeEvents_ConnectionStatusEventHandler();
+    public delegate void _ISkypeEvents_UserStatusEventHandler();
+    public delegate void _ISkypeEvents_OnlineStatusEventHandler();
+    public delegate void _ISkypeEvents_CallStatusEventHandler();
+    public delegate void _ISkypeEvents_CallHistoryEventHandler();
+    public delegate void _ISkypeEvents_MuteEventHandler();
+    public delegate void _ISkypeEvents_MessageStatusEventHandler();
+    public delegate void _ISkypeEvents_MessageHistoryEventHandler();
+    public delegate void _ISkypeEvents_AutoAwayEventHandler();
+    public delegate void _ISkypeEvents_CallDtmfReceivedEventHandler();
+    public delegate void _ISkypeEvents_VoicemailStatusEventHandler();
+    public delegate void _ISkypeEvents_ApplicationConnectingEventHandler();
+    public delegate void _ISkypeEvents_ApplicationStreamsEventHandler();
+    public delegate void _ISkypeEvents_ApplicationDatagramEventHandler();
+    public delegate void _ISkypeEvents_ApplicationSendingEventHandler();
+    public delegate void _ISkypeEvents_ApplicationReceivingEventHandler();
+    public delegate void _ISkypeEvents_ContactsFocusedEventHandler();
+    public delegate void _ISkypeEvents_GroupVisibleEventHandler();
+    public delegate void _ISkypeEvents_GroupExpandedEventHandler();
+    public delegate void _ISkypeEvents_GroupUsersEventHandler();
+    public delegate void _ISkypeEvents_GroupDeletedEventHandler();
+    public delegate void _ISkypeEvents_UserMoodEventHandler();
+    public delegate void _ISkypeEvents_SmsMessageStatusChangedEventHandler();
+    public delegate void _ISkypeEvents_SmsTargetStatusChangedEventHandler();
+    public delegate void _ISkypeEvents_CallInputStatusChangedEventHandler();
+    public delegate void _ISkypeEvents_AsyncSearchUsersFinishedEventHandler();
+    public delegate void _ISkypeEvents_CallSeenStatusChangedEventHandler();
+    public delegate void _ISkypeEvents_PluginEventClickedEventHandler();
+}
