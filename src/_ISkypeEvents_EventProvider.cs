@@ -9,7 +9,7 @@ namespace SKYPE4COMLib
     /// One provider serves every event of the interface through a single connection point and a
     /// single list of sink helpers. The list therefore counts handlers of all event kinds together.
     /// The connection point is fetched on the first add of any event and released when the last
-    /// listed helper of any kind is removed.
+    /// listed helper of any kind is removed, or when the provider is disposed.
     /// </summary>
     internal sealed class _ISkypeEvents_EventProvider : _ISkypeEvents_Event, IDisposable
     {
@@ -41,8 +41,22 @@ namespace SKYPE4COMLib
 
         public void Dispose()
         {
-            // Only suppresses finalization. Advised sinks and the connection point are released
-            // only through the remove_ methods.
+            // Unadvises every listed sink and releases the connection point, as the last removal
+            // does, so no handler keeps running after the owner disposes the provider.
+            lock (this)
+            {
+                if (m_ConnectionPoint != null)
+                {
+                    Int32 HelperCount = m_aEventSinkHelpers.Count;
+
+                    for (Int32 i = 0; i < HelperCount; i++)
+                        m_ConnectionPoint.Unadvise(((_ISkypeEvents_SinkHelper)m_aEventSinkHelpers[i]).m_dwCookie);
+
+                    Marshal.ReleaseComObject(m_ConnectionPoint);
+                    m_ConnectionPoint = null;
+                    m_aEventSinkHelpers = null;
+                }
+            }
             GC.SuppressFinalize(this);
             return;
         }

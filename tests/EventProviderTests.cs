@@ -120,7 +120,7 @@ namespace Tests
         }
 
         [Fact]
-        public void OnlyTheRemovalThatLeavesNoSinkReachesTheRelease()
+        public void OnlyTheLastRemovalOrDisposeReachesTheRelease()
         {
             EventServer server = new EventServer();
             _ISkypeEvents_Event events = Create(server);
@@ -133,6 +133,17 @@ namespace Tests
 
             // Marshal.ReleaseComObject needs COM, which this runtime lacks.
             Assert.Throws<PlatformNotSupportedException>(() => events.Error -= errors.Hit);
+            server.Raise(sink => sink.Reply());
+            server.Raise(sink => sink.Error());
+            Assert.Equal(0, replies.Count);
+            Assert.Equal(0, errors.Count);
+
+            // Disposing with handlers attached unadvises every sink before the release.
+            server = new EventServer();
+            events = Create(server);
+            events.Reply += replies.Hit;
+            events.Error += errors.Hit;
+            Assert.Throws<PlatformNotSupportedException>(() => ((IDisposable)events).Dispose());
             server.Raise(sink => sink.Reply());
             server.Raise(sink => sink.Error());
             Assert.Equal(0, replies.Count);
